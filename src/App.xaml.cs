@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace FileMover
+{
+    public partial class App : Application
+    {
+    }
+}
