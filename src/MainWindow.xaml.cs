@@ -461,15 +461,13 @@ namespace FileMover
         {
             // The path is read from the text box on every call, so it reflects whatever the box
             // holds at that moment, including the placeholder text.
-            string sourceDir = source_txt.Text;
-            return sourceDir;
+            return source_txt.Text;
         }
 
         //Method to return target directory
         private string GetTarget()
         {
-            string targetDir = target_txt.Text;
-            return targetDir;
+            return target_txt.Text;
         }
 
         private bool pathOK(string source, string destination)
