@@ -86,7 +86,7 @@ namespace FileMover
                         List<string> files = new List<string>();
 
                         extensions = ext_txt.Text;
-                        string[] sourceDirectoryFiles = Directory.GetFiles(GetSource(), extensions).ToArray();
+                        string[] sourceDirectoryFiles = Directory.GetFiles(GetSource(), extensions);
 
                         if (copy_rd.IsChecked == true)
                         {
@@ -192,7 +192,7 @@ namespace FileMover
                         // listFiles fills files in place and returns that same list, so array and
                         // files hold the same paths. The rename loops index array while the other
                         // loops enumerate files.
-                        string[] array = (listFiles(GetSource(), files).ToArray());
+                        string[] array = listFiles(GetSource(), files).ToArray();
 
                         if (copy_rd.IsChecked == true)
                         {
@@ -671,7 +671,7 @@ namespace FileMover
                         List<string> files = new List<string>();
 
                         extensions = ext_txt.Text;
-                        string[] sourceDirectoryFiles = Directory.GetFiles(GetSource(), extensions).ToArray();
+                        string[] sourceDirectoryFiles = Directory.GetFiles(GetSource(), extensions);
 
 
                         for (int i = 0; i < sourceDirectoryFiles.Length; i++)
