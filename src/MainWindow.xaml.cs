@@ -83,8 +83,6 @@ namespace FileMover
                         string targetFile;
                         string extensions;
 
-                        List<string> files = new List<string>();
-
                         extensions = ext_txt.Text;
                         string[] sourceDirectoryFiles = Directory.GetFiles(GetSource(), extensions);
 
@@ -656,19 +654,13 @@ namespace FileMover
                 try
                 {
 
-                    DirectoryInfo d = new DirectoryInfo(source_txt.Text);
-
                     int filecount;
                     filecount = 0;
 
                     //If only the current directory IS CHECKED....
                     if (sourceDir_rd.IsChecked == true)
                     {
-                        string filename;
-                        string pathString;
                         string extensions;
-
-                        List<string> files = new List<string>();
 
                         extensions = ext_txt.Text;
                         string[] sourceDirectoryFiles = Directory.GetFiles(GetSource(), extensions);
@@ -678,10 +670,6 @@ namespace FileMover
                         {
                             try
                             {
-                                FileInfo fileExist = new FileInfo(sourceDirectoryFiles[i]);
-                                filename = fileExist.Name;
-                                pathString = GetTarget() + "\\" + filename;
-
                                 // Listing only writes each matching source path to the log;
                                 // nothing is copied or moved. The target still has to exist
                                 // because the log is kept there.
@@ -723,12 +711,9 @@ namespace FileMover
                     //If subdirectories IS CHECKED....
                     else if (subDir_rd.IsChecked == true)
                     {
-                        string filename;
-                        string pathString;
-
                         //This list holds file path's inside source directory and the subdirectories
                         List<string> files = new List<string>();
-                        string[] array = (listFiles(GetSource(), files).ToArray());
+                        listFiles(GetSource(), files);
 
 
 
@@ -737,10 +722,6 @@ namespace FileMover
 
                             try
                             {
-                                FileInfo fileExist = new FileInfo(path);
-                                filename = fileExist.Name;
-                                pathString = GetTarget() + "\\" + filename;
-
                                 write_to_error_file(path);
                                 filecount++;
 
